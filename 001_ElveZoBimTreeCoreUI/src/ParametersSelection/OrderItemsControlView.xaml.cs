@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+// THIS FILE CONTAINS FIXES FOR XAML CODE COMPLETION IN VISUAL STUDIO 
+
+namespace ElveZo.BimTreeCore.UI.ParametersSelection
+{
+    public partial class OrderItemsControlView : UserControl
+    {
+        public OrderItemsControlView()
+        {
+            // Builds the control from its XAML; there is no other setup.
+            InitializeComponent();
+        }
+    }
+}
