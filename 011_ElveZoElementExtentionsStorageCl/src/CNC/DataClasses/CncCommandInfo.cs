@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Autodesk.Revit.DB.Mechanical;
 using ElveZo.ElementExtentions.StorageClasses.CNC.EnumsClasses;
 
 namespace ElveZo.ElementExtentions.StorageClasses.CNC.DataClasses

@@ -1,0 +1,6 @@
+namespace ElveZo.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
+{
+    public interface IParsedElement
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ElveZo.GeometryAnalyzer.Models
+{
+    public class CutInfo
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ElveZo.Wpf.Styles
+{
+    public class DarkTheme : IThemeResources
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace ElveZo.Wpf.Styles
+{
+    public enum ThemeType
+    {
+        Light,
+        Dark
+    }
+}

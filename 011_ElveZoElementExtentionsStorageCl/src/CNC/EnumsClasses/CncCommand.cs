@@ -1,0 +1,6 @@
+namespace ElveZo.ElementExtentions.StorageClasses.CNC.EnumsClasses
+{
+    public enum CncCommand
+    {
+    }
+}
