@@ -1,0 +1,15 @@
+// Stand-in for the host's Autodesk.Revit.UI.UIDocument: the document as the user has it open.
+using Autodesk.Revit.DB;
+
+namespace Autodesk.Revit.UI
+{
+    public class UIDocument
+    {
+        public UIDocument(Document document)
+        {
+            Document = document;
+        }
+
+        public Document Document { get; }
+    }
+}
