@@ -1,0 +1,9 @@
+namespace ElveZo.HelpWindow.ToolTipModlessWindow
+{
+    /// <summary>
+    /// Created by Preloader only so that its assembly is loaded before XAML is parsed.
+    /// </summary>
+    public class HelpItem
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ElveZo.Wpf.Controls
+{
+    /// <summary>
+    /// Created by Preloader only so that its assembly is loaded before XAML is parsed.
+    /// </summary>
+    public class Preload
+    {
+    }
+}
