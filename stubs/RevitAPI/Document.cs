@@ -21,5 +21,7 @@ namespace Autodesk.Revit.DB
         }
 
         public Element GetElement(ElementId id) => _elements.FirstOrDefault(e => e.Id.Equals(id));
+
+        public Autodesk.Revit.Creation.Document Create => new Autodesk.Revit.Creation.Document(this);
     }
 }

@@ -11,5 +11,8 @@ namespace Autodesk.Revit.UI
         }
 
         public Document Document { get; }
+
+        /// <summary>The view the user has open; set it to open another.</summary>
+        public View ActiveView { get; set; }
     }
 }
