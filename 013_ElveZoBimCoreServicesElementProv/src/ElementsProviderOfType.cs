@@ -1,8 +1,6 @@
 using Autodesk.Revit.DB;
-using ElveZo.BimCore.Extentions;
 using ElveZo.Common.ValueProviders.Interfaces;
 using ElveZo.ElementUtils;
-using ElveZo.GlobalConstants;
 using System;
 using System.Collections.Generic;
 

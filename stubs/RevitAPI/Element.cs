@@ -1,5 +1,6 @@
 // Stand-in for the host's Autodesk.Revit.DB.Element: a model element, held by a Document once added to it.
 using System;
+using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB
 {
@@ -15,5 +16,16 @@ namespace Autodesk.Revit.DB
         public Document Document { get; internal set; }
         public string Name { get; set; } = "";
         public Location Location { get; set; }
+
+        private readonly List<Parameter> _parameters = new List<Parameter>();
+
+        public Parameter AddParameter(Parameter parameter)
+        {
+            _parameters.Add(parameter);
+            return parameter;
+        }
+
+        public Parameter get_Parameter(BuiltInParameter id) => _parameters.Find(p => p.BuiltInId == id);
+        public Parameter LookupParameter(string name) => _parameters.Find(p => p.Definition.Name == name);
     }
 }

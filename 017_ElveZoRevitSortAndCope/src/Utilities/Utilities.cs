@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Ac.Mui;
 using ElveZo.ElementUtils;
 using Parameter = Autodesk.Revit.DB.Parameter;
-using Autodesk.Revit.Attributes;
 using Autodesk.Revit.UI;
 using ElveZo.Revit.SortAndCope.Classes;
 
