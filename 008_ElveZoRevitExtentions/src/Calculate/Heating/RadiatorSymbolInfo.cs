@@ -1,8 +1,5 @@
-using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.Exceptions;
 using Autodesk.Revit.UI;
-using Autodesk.Revit.UI.Selection;
 
 
 namespace ElveZo.Revit.Extentions.Calculate.Heating

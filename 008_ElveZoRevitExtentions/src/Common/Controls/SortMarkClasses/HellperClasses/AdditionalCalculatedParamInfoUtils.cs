@@ -1,9 +1,7 @@
 using ElveZo.BimCore.Models.Parameters;
 using ElveZo.CommonControls.DataGridExtentions.HellperClasses;
 using ElveZo.ElementExtentions;
-using ElveZo.GlobalConstants;
 using ElveZo.Revit.Extentions.Utilities;
-using ElveZo.Utilities.CollectionExtentions;
 using Autodesk.Revit.DB;
 
 namespace ElveZo.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClasses

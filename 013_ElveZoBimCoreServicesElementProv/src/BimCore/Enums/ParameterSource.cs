@@ -1,0 +1,10 @@
+namespace ElveZo.BimCore.Enums
+{
+    /// <summary>
+    /// Where a parameter comes from.
+    /// </summary>
+    public enum ParameterSource
+    {
+        SharedParam
+    }
+}
