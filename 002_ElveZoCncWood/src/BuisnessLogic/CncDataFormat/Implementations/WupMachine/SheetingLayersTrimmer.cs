@@ -18,8 +18,6 @@ using ElveZo.Utilities;
 using ElveZo.CncWood.Utils;
 using ComponentOperation = ElveZo.CncWood.Service.CncDataFormat.ComponentOperation;
 using ElveZo.Geometry;
-using ElveZo.ElementUtils;
-using ElveZo.Geometry.DataClasses;
 using ElveZo.ElementExtentions;
 using ElveZo.CollectionExtensions;
 
@@ -156,10 +154,9 @@ namespace ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine
                                     if (!CollectionUtils.IsNullOrEmptyIList(ops))
                                     {
                                         // The group key is the smallest lx among the positioned
-                                        // operations; start references and PSF/PSG-type entries
+                                        // operations; start references and PSG-type entries
                                         // are excluded because they do not carry a cut position.
-                                        // If every operation is excluded, Min throws.
-                                        var minKeyValue = ops.Where(x => x.OperationType != ComponentOperationType.PSF &&
+                                        var minKeyValue = ops.Where(x =>
                                                                          x.OperationType != ComponentOperationType.PSG &&
                                                                          x.OperationType != ComponentOperationType.PSGRef &&
                                                                          x.OperationType != ComponentOperationType.PAFRef).Min(lx => lx.lx);
@@ -184,8 +181,7 @@ namespace ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine
                                         layerTrimCurves.LayerConfiguration.OvelerlappingRoundHolesCommandType);
                                     if (!CollectionUtils.IsNullOrEmptyIList(ops))
                                     {
-                                        var minKeyValue = ops.Where(x => x.OperationType != ComponentOperationType.PSF &&
-                                                                         x.OperationType != ComponentOperationType.PSG &&
+                                        var minKeyValue = ops.Where(x => x.OperationType != ComponentOperationType.PSG &&
                                                                          x.OperationType != ComponentOperationType.PSGRef &&
                                                                          x.OperationType != ComponentOperationType.PAFRef).Min(lx => lx.lx);
                                         
@@ -304,7 +300,7 @@ namespace ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine
                             {
                                 var minKey =
                                     operations.Where(x =>
-                                            x.OperationType !=  ComponentOperationType.PSF && x.OperationType != ComponentOperationType.PSG &&
+                                            x.OperationType != ComponentOperationType.PSG &&
                                             x.OperationType != ComponentOperationType.PSGRef &&
                                             x.OperationType != ComponentOperationType.PAFRef)
                                         .Min(lx => lx.lx);

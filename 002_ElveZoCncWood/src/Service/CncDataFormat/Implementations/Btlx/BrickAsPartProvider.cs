@@ -1,6 +1,5 @@
 using System;
 using ElveZo.CncWood.Service.CncUtils.DisplayUtilities.Btlx;
-using ElveZo.Common.Math;
 using ElveZo.CncWood.Service.Frame.LayeredFrame.Parsed;
 using ElveZo.ElementExtentions;
 using ElveZo.GeometryAnalyzer.GeometryParsers.BrickParsers;
