@@ -5,7 +5,7 @@ using ElveZo.CncWood.Service.CncDataFormat.Implementations.Btlx;
 using ElveZo.CncWood.Service.CncUtils.DisplayUtilities.Btlx;
 using ElveZo.CncWood.Service.Frame.LayeredFrame.Parsed;
 using ElveZo.ElementExtentions;
-using ElveZo.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
+using ElveZo.GeometryAnalyzer.GeometryParsers.BeamParsers;
 using ElveZo.GeometryAnalyzer.GeometryParsers.BrickParsers;
 using ElveZo.GeometryAnalyzer.ValueObjects;
 using Xunit;
@@ -14,18 +14,6 @@ namespace ElveZo.Tests.CncWood
 {
     public class BrickAsPartProviderTests
     {
-        private class Beam : IParsedBeam
-        {
-            public double L_by_Solids_PV => 1;
-            public double Width => 0.25;
-            public double Height => 0.5;
-        }
-
-        private class Brick : IParsedBrick
-        {
-            public IParsedBeam ParsedBeam { get; } = new Beam();
-        }
-
         [Fact]
         public void GivesTheBrickBeamPartInMillimetresLinkedToBrickFrameAndLayer()
         {
@@ -33,7 +21,7 @@ namespace ElveZo.Tests.CncWood
             var provider = new BrickAsPartProvider(docH, new BtlxCutsManager(), new PartProviderHelper(docH));
             var frame = new LayeredHostM(new BoundingPlanes(Transform.Identity, new XYZ(10, 8, 1)));
             var layer = new HostLayer();
-            var brick = new Brick();
+            var brick = new ParsedBrick { ParsedBeam = new ParsedBeam { L_by_Solids_PV = 1, Width = 0.25, Height = 0.5 } };
 
             var part = provider.Provide(new BrickAsPartProviderArgs(frame, layer, brick));
 

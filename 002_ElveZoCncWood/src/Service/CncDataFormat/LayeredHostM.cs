@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using ElveZo.CncWood.Service.Frame.LayeredFrame;
 using ElveZo.CncWood.Service.Frame.LayeredFrame.Parsed;
 using ElveZo.GeometryAnalyzer.ValueObjects;
 
@@ -7,7 +8,7 @@ namespace ElveZo.CncWood.Service.CncDataFormat
     /// <summary>
     /// An analysed frame with its layers.
     /// </summary>
-    public class LayeredHostM : IParsedHost
+    public class LayeredHostM : IParsedHost, ICncFrame
     {
         public LayeredHostM(BoundingPlanes bp)
         {
