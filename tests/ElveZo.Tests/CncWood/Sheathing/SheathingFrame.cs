@@ -19,9 +19,9 @@ namespace ElveZo.Tests.CncWood.Sheathing
     internal static class SheathingFrame
     {
         public static double Ft(double mm) => mm / 304.8;
-        private static XYZ P(double x, double y, double z = 0) => new XYZ(Ft(x), Ft(y), Ft(z));
+        public static XYZ P(double x, double y, double z = 0) => new XYZ(Ft(x), Ft(y), Ft(z));
 
-        private static List<Curve> Polygon(params double[] xy) =>
+        public static List<Curve> Polygon(params double[] xy) =>
             Enumerable.Range(0, xy.Length / 2).Select(i => (Curve)Line.CreateBound(
                 P(xy[2 * i], xy[2 * i + 1]), P(xy[(2 * i + 2) % xy.Length], xy[(2 * i + 3) % xy.Length]))).ToList();
 

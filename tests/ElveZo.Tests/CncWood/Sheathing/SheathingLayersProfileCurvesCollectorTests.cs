@@ -1,7 +1,11 @@
 using System.Linq;
+using Autodesk.Revit.DB;
 using ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine;
+using ElveZo.CncWood.ExporterConfiguration;
+using ElveZo.CncWood.Service.CncDataFormat;
 using ElveZo.CncWood.Service.Frame.LayeredFrame.Parsed;
 using ElveZo.GeometryAnalyzer.GeometryParsers.PartParsers;
+using ElveZo.GeometryAnalyzer.ValueObjects;
 using Xunit;
 
 namespace ElveZo.Tests.CncWood.Sheathing
@@ -49,6 +53,36 @@ namespace ElveZo.Tests.CncWood.Sheathing
                 .CollectTrimCurvesForAllLayers(SheathingFrame.Config(), frame, frame.Layers, LayerType.BottomLayer, false)[0];
 
             Assert.Equal(3, Assert.Single(t.SideCutouts).Count);
+        }
+
+        [Fact]
+        public void CollectTrimCurvesForAllLayers_CutsEachJointOnceAndKeepsANotchOnAJointsLineACutout()
+        {
+            ParsedSheat Sheet(double x0, double y0, double x1, double y1, params double[] outline) => new ParsedSheat
+            {
+                BP = new BoundingPlanes(Transform.CreateTranslation(SheathingFrame.P(x0, y0, -15)), SheathingFrame.P(x1 - x0, y1 - y0, 15)),
+                Loops = { SheathingFrame.Polygon(outline) }
+            };
+            var frame = new LayeredHostM(new BoundingPlanes(Transform.Identity, SheathingFrame.P(3700, 2800, 145)));
+            // C, then A and B stacked, then D with a notch in its right edge on A's and B's joint line.
+            frame.Layers.Add(new HostLayer
+            {
+                LayerType = LayerType.TopLayer,
+                Sheets =
+                {
+                    Sheet(0, 0, 1250, 2800, 0, 0, 1250, 0, 1250, 2800, 0, 2800),
+                    Sheet(1250, 0, 2500, 1400, 1250, 0, 2500, 0, 2500, 1400, 1250, 1400),
+                    Sheet(1250, 1400, 2500, 2800, 1250, 1400, 2500, 1400, 2500, 2800, 1250, 2800),
+                    Sheet(2500, 0, 3700, 2800, 2500, 0, 3700, 0, 3700, 1400, 3500, 1400, 3500, 1800, 3700, 1800, 3700, 2800, 2500, 2800)
+                }
+            });
+
+            var t = new SheathingLayersProfileCurvesCollector()
+                .CollectTrimCurvesForAllLayers(new FrameAnalyzerConfiguration(), frame, frame.Layers, LayerType.TopLayer, false)[0];
+
+            string Text(Curve c) => $"{Mm(c.GetEndPoint(0).X)},{Mm(c.GetEndPoint(0).Y)} {Mm(c.GetEndPoint(1).X)},{Mm(c.GetEndPoint(1).Y)}";
+            Assert.Equal(new[] { "1250,0 1250,2800", "2500,0 2500,2800", "2500,1400 1250,1400" }, t.InsideEdges.Select(Text));
+            Assert.Equal(new[] { "3700,1400 3500,1400", "3500,1400 3500,1800", "3500,1800 3700,1800" }, Assert.Single(t.SideCutouts).Select(Text));
         }
 
         [Fact]

@@ -92,7 +92,11 @@ namespace ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine
                     continue;
                 }
                 run = null;
-                if (targets[k] != trimCurves.InsideEdges || !trimCurves.InsideEdges.Any(e => SameEnds(e, outer[k])))
+                if (targets[k] == trimCurves.InsideEdges)
+                {
+                    AddJoint(trimCurves.InsideEdges, outer[k]);
+                }
+                else
                 {
                     targets[k].Add(outer[k]);
                 }
@@ -120,7 +124,55 @@ namespace ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine
             {
                 return trimCurves.RightSidesCurves;
             }
-            return trimCurves.GetAllSheets().Any(s => s != sheet && s.BP.LiesOnAnySidePlane(edge)) ? trimCurves.InsideEdges : null;
+            return trimCurves.GetAllSheets().Any(s => s != sheet && s.Loops.Count > 0 && s.Loops[0].Any(o => Overlaps(o, edge)))
+                ? trimCurves.InsideEdges
+                : null;
+        }
+
+        /// <summary>
+        /// Adds a joint edge; the edges of its line that it overlaps become one edge with it, along
+        /// the first of them.
+        /// </summary>
+        private static void AddJoint(List<Curve> joints, Curve edge)
+        {
+            var overlapping = joints.Where(j => Overlaps(j, edge)).ToList();
+            if (overlapping.Count == 0)
+            {
+                joints.Add(edge);
+                return;
+            }
+            var first = (Line)overlapping[0];
+            var origin = first.GetEndPoint(0);
+            var along = overlapping.Append(edge).SelectMany(c => c.GetCurvePoints(false))
+                .Select(p => (p - origin).DotProduct(first.Direction)).ToList();
+            if (along.Min() < -Tolerance || along.Max() > first.Length + Tolerance)
+            {
+                joints[joints.IndexOf(first)] = Line.CreateBound(origin + first.Direction * along.Min(), origin + first.Direction * along.Max());
+            }
+            overlapping.Skip(1).ToList().ForEach(j => joints.Remove(j));
+        }
+
+        /// <summary>
+        /// Two lines on the same line that share a stretch longer than a point.
+        /// </summary>
+        private static bool Overlaps(Curve a, Curve b)
+        {
+            if (!(a is Line line) || !(b is Line))
+            {
+                return false;
+            }
+            var origin = line.GetEndPoint(0);
+            var along = new List<double>();
+            foreach (var p in b.GetCurvePoints(false))
+            {
+                var t = (p - origin).DotProduct(line.Direction);
+                if (!PointUtils.IsTwoPointsEqualByDoubleComparison(origin + line.Direction * t, p, Tolerance))
+                {
+                    return false;
+                }
+                along.Add(t);
+            }
+            return Math.Min(along.Max(), line.Length) - Math.Max(along.Min(), 0) > Tolerance;
         }
 
         /// <summary>
@@ -159,8 +211,5 @@ namespace ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine
 
         private static XYZ Local(BoundingPlanes bp, XYZ point) =>
             ModelParsingUtils.RecalculatePointByPlanes(point, bp.Left, bp.Bottom, bp.Back, false);
-
-        private static bool SameEnds(Curve a, Curve b) =>
-            a.GetCurvePoints(false).All(p => b.GetCurvePoints(false).Any(q => PointUtils.IsTwoPointsEqualByDoubleComparison(p, q, Tolerance)));
     }
 }
