@@ -1,3 +1,4 @@
+using System;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using ElveZo.CncWood.Service.CncDataFormat;
@@ -29,6 +30,9 @@ namespace ElveZo.Tests.CncWood
             Assert.Same(brick, part.ParsedBrick);
             Assert.Same(frame, part.ParsedHost);
             Assert.Same(layer, part.ParsedLayer);
+
+            // A brick whose part can't be built is reported, not left out of the export.
+            Assert.Throws<InvalidOperationException>(() => provider.Provide(new BrickAsPartProviderArgs(frame, layer, new ParsedBrick())));
         }
     }
 }

@@ -8,6 +8,7 @@ using ElveZo.CncWood.ExporterConfiguration;
 using ElveZo.CncWood.Service.CncDataFormat;
 using ElveZo.CncWood.Service.Frame.LayeredFrame.Parsed;
 using ElveZo.ElementExtentions;
+using ElveZo.GeometryAnalyzer.GeometryParsers.PartParsers;
 using ElveZo.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using Xunit;
 
@@ -67,6 +68,36 @@ namespace ElveZo.Tests.CncWood.Sheathing
             ops = Trim((c, f) => Layer(c).RoundHolesCommandType = RoundOvelappingHolesOperationType.PAF);
             Assert.Contains("PSGRef 650/1000 PA PA PA PA 650/1000 PSGRef", Path(ops));
             Assert.Equal(new[] { 600d, 550, 600, 650 }, ops.Where(o => o.OperationType == ComponentOperationType.PA).Select(o => o.lx));
+        }
+
+        [Fact]
+        public void TrimLayers_DrillsArcLoopsAndRoundNotchesAtTheirCentres()
+        {
+            // Sheet A's hole as two overlapping circles, sheet B's notch as a half circle, both drilled.
+            void Arcs(FrameAnalyzerConfiguration c, LayeredHostM f)
+            {
+                ((ParsedSheat)f.Layers[0].Sheets[0]).Loops[1] = new List<Curve>
+                {
+                    Arc.Create(SheathingFrame.P(600, 1040), SheathingFrame.P(600, 960), SheathingFrame.P(520, 1000)),
+                    Arc.Create(SheathingFrame.P(600, 960), SheathingFrame.P(600, 1040), SheathingFrame.P(680, 1000))
+                };
+                var outline = SheathingFrame.Polygon(1200, 0, 3000, 0, 3000, 2500, 1700, 2500, 1500, 2500, 1200, 2500);
+                outline[3] = Arc.Create(SheathingFrame.P(1700, 2500), SheathingFrame.P(1500, 2500), SheathingFrame.P(1600, 2400));
+                ((ParsedSheat)f.Layers[0].Sheets[1]).Loops[0] = outline;
+                Layer(c).OvelerlappingRoundHolesCommandType = RoundOvelappingHolesOperationType.PSF;
+            }
+
+            var ops = Trim(Arcs);
+            Assert.Equal(new[] { 570d, 630, 1600 }, ops.Where(o => o.OperationType == ComponentOperationType.PSF).Select(o => o.lx));
+
+            // A round notch drilled as an inner hole: flipped, its depth turns positive as a hole's does.
+            ops = Trim((c, f) =>
+            {
+                Arcs(c, f);
+                Layer(c).TreatRoundEdgeHolesAsInner = true;
+                c.ExportConfig.FrameElementsConfig.ExportFlipped = f.ExportFlipped = true;
+            });
+            Assert.Equal(15, ops.Single(o => o.OperationType == ComponentOperationType.MP).tz);
         }
     }
 }

@@ -228,7 +228,8 @@ namespace ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine
                             {
                                 // Round edge holes configured as inner are emitted as MP
                                 // operations, one per distinct arc centre, under the round-hole
-                                // command code.
+                                // command code; the depth's sign follows the same rule as a
+                                // round hole's.
                                 var distinctByArc = curveGroup.GroupBy(x => (x as Arc).Center, new XYZEqualityComparer())
                                     .ToList();
                                 foreach (var curveGr in distinctByArc)
@@ -251,7 +252,7 @@ namespace ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine
                                             lz = MyUnit.ConvertToMillimetersFromApiWithRounding(centerPoint.Z, _docH.Doc),
                                             ControlIndex = roundHolesTrimConfig.ControlCode,
                                             tz = MyUnit.ConvertToMillimetersFromApiWithRounding(
-                                                (layerTrimCurves.LayerType == LayerType.BottomLayer ? -1 : 1) *
+                                                (layerTrimCurves.LayerType == LayerType.BottomLayer ? -1 : 1) * (frame.ExportFlipped ? -1 : 1) *
                                                 (layerTrimCurves.Depth + sideCutoutsCutLineTrimConfig.CutLineDepthOffset),  _docH.Doc)
                                         });
                                     }
@@ -408,8 +409,9 @@ namespace ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                throw new InvalidOperationException("The sheathing layers could not be trimmed.", e);
             }
         }
 

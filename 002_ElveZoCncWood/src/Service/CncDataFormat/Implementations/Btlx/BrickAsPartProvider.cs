@@ -32,8 +32,8 @@ namespace ElveZo.CncWood.Service.CncDataFormat.Implementations.Btlx
         /// </summary>
         private BTLxXml.PartType CreateBrickPart(IParsedHost parsedHost, IParsedLayer layer, IParsedBrick parsedBrick)
         {
-            // Any exception from building the part is swallowed and the method falls through to
-            // return null, so callers must treat null as "no part for this brick".
+            // An exception from building the part reaches the caller, so a brick is never left
+            // out of the export unnoticed.
             try
             {
                 var part = _partProcessingHelper.CreateBeamPart(parsedHost,layer,parsedBrick.ParsedBeam);
@@ -45,12 +45,10 @@ namespace ElveZo.CncWood.Service.CncDataFormat.Implementations.Btlx
                 part.ParsedLayer = layer;
                 return part;
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                throw new InvalidOperationException("The part of the brick could not be built.", e);
             }
-
-
-            return null;
         }
     }
 }
