@@ -21,9 +21,9 @@ namespace ElveZo.Revit.SortAndCope.Utilities
 
         public static void SetStartExtension(FamilyInstance oFamilyInstance, double delta1)
         {
+            bool reactivar = false;
             try
             {
-                bool reactivar = false;
                 if (oFamilyInstance.Pinned == true)
                 {
                     try
@@ -47,19 +47,21 @@ namespace ElveZo.Revit.SortAndCope.Utilities
                     // returns -0.5, not 0.5.
                     ocopeStarts_offset1.Set(-delta1);
                 }
+            }
+            finally
+            {
                 if (reactivar)
                 {
                     oFamilyInstance.Pinned = true;
                 }
             }
-            catch { }
         }
 
         public static void SetEndExtension(FamilyInstance oFamilyInstance, double delta1)
         {
+            bool reactivar = false;
             try
             {
-                bool reactivar = false;
                 if (oFamilyInstance.Pinned == true)
                 {
                     try
@@ -75,12 +77,14 @@ namespace ElveZo.Revit.SortAndCope.Utilities
                 {
                     ocopeStarts_offset1.Set(-delta1);
                 }
+            }
+            finally
+            {
                 if (reactivar)
                 {
                     oFamilyInstance.Pinned = true;
                 }
             }
-            catch { }
         }
 
         /// <summary>
