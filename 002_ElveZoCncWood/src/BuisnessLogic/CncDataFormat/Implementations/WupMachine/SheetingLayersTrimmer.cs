@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB.Structure;
 using ElveZo.Geometry.Comparers;
-using ElveZo.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
 using ElveZo.GeometryAnalyzer.GeometryParsers.PartParsers;
 using ElveZo.GeometryAnalyzer.ValueObjects;
 using ElveZo.Geometry.Extensions;
@@ -16,7 +15,6 @@ using ElveZo.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using ElveZo.CncWood.ExporterConfiguration;
 using ElveZo.Utilities;
 using ElveZo.CncWood.Utils;
-using ComponentOperation = ElveZo.CncWood.Service.CncDataFormat.ComponentOperation;
 using ElveZo.Geometry;
 using ElveZo.ElementExtentions;
 using ElveZo.CollectionExtensions;
@@ -83,7 +81,7 @@ namespace ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine
                     var sideCutoutsCutLineTrimConfig = layerTrimCurves.GetConfigItem(SheetingTrimmingPosition.SideCutouts);
                     var insideEdgesCutLine = layerTrimCurves.GetConfigItem(SheetingTrimmingPosition.InsideEdges);
 
-                    var sortedOperationGroup = new Dictionary<double, List<ElveZo.CncWood.Service.CncDataFormat.ComponentOperation>>();
+                    var sortedOperationGroup = new Dictionary<double, List<ComponentOperation>>();
 
                     if (layerTrimCurves.Openings.IsNotEmpty())
                     {
@@ -236,7 +234,7 @@ namespace ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine
                                 {
                                     try
                                     {
-                                        var arc = curveGr.ToList()[0] as Arc;
+                                        var arc = curveGr.First() as Arc;
                                         
                                         operations.Add(_operationsAnalyzer.CreateStartOperationRef(roundHolesTrimConfig.CommandCode,2));
                                         // The centre is re-expressed against the frame's left,
@@ -265,8 +263,7 @@ namespace ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine
                             else
                             {
                                 //trim  by  curves
-                                var curvesToTrim = curveGroup;
-                                var baseOperationTpe = sideCutoutsCutLineTrimConfig.CommandCode;
+                                var baseCommandCode = sideCutoutsCutLineTrimConfig.CommandCode;
                                 // Short all-line cutouts (every edge shorter than
                                 // RectangularHoleTrimOverrideSize) temporarily switch to the
                                 // override command; the original code is restored after trimming
@@ -284,17 +281,17 @@ namespace ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine
                                     operations =
                                         TrimInnerLoopCurves(
                                         layerTrimCurves.Configuration, frame,  layerTrimCurves,
-                                        curvesToTrim, sideCutoutsCutLineTrimConfig,
+                                        curveGroup, sideCutoutsCutLineTrimConfig,
                                         sideCutoutsCutLineTrimConfig.CommandCode,
                                         layerTrimCurves.LayerConfiguration.OvelerlappingRoundHolesCommandType);
                                 }
                                 else
                                 {
                                     CollectTrimmingOperationsForEachCurve(frame, sideCutoutsCutLineTrimConfig,
-                                        layerTrimCurves, curvesToTrim);
+                                        layerTrimCurves, curveGroup);
                                 }
 
-                                sideCutoutsCutLineTrimConfig.CommandCode = baseOperationTpe;
+                                sideCutoutsCutLineTrimConfig.CommandCode = baseCommandCode;
                             }
 
                             if (!CollectionUtils.IsNullOrEmptyIList(operations))
@@ -466,7 +463,7 @@ namespace ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine
                 {
                     // Sheets are re-filtered for every curve; the result does not depend on the
                     // curve.
-                    List<IParsedSheat> sheats = sheathingTrimLayer.GetAllSheets().FindAll(x => ((IParsedElement)x).L_by_Solids_PV.IsMoreOrEqual(sheathingTrimLayer.LayerConfiguration.NominalSheathingWidth));
+                    List<IParsedSheat> sheats = sheathingTrimLayer.GetAllSheets().FindAll(x => x.L_by_Solids_PV.IsMoreOrEqual(sheathingTrimLayer.LayerConfiguration.NominalSheathingWidth));
                     if (CollectionUtils.IsNullOrEmptyIList(sheats))
                     {
                         retList.Add(curve);
@@ -561,7 +558,7 @@ namespace ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine
                     {
                         try
                         {
-                            var arc = curveGr.ToList()[0] as Arc;
+                            var arc = curveGr.First() as Arc;
                             if (roundHolesCommand == RoundOvelappingHolesOperationType.PSF)
                             {
                                 // Only PSF gets its own start reference; PSO emits bare PRDP
@@ -638,7 +635,7 @@ namespace ElveZo.CncWood.BuisnessLogic.CncDataFormat.Implementations.WupMachine
                 }
                 // Closure is tested before the loop so a closing point back to the first inserted
                 // point can be appended at the end.
-                bool loopIsClosed = CurveUtils.CheckIfLoopIsClosed(curves.Select(c => c).ToList(), null, _tolerance);
+                bool loopIsClosed = CurveUtils.CheckIfLoopIsClosed(curves, null, _tolerance);
                 
                 var insertedPoints = new List<XYZ>();
                 double angle = MyUnit.ConvertToDecimalDegreesFromApiWithRounding(tiltAngle, _docH.Doc);
