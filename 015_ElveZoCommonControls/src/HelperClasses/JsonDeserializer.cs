@@ -17,13 +17,13 @@ public class JsonDeserializer<T>
     {
         using (var webClient = new WebClient())
         {
-            var json = webClient.DownloadData(url);
+            var data = webClient.DownloadData(url);
             // The body is always decoded as UTF-8, whatever charset the server reports.
-            string text1 = System.Text.Encoding.UTF8.GetString(json);
+            string json = System.Text.Encoding.UTF8.GetString(data);
 
             try
             {
-                return JsonConvert.DeserializeObject<T>(text1);
+                return JsonConvert.DeserializeObject<T>(json);
             }
             catch (Exception)
             {
@@ -37,13 +37,13 @@ public class JsonDeserializer<T>
     public static List<T> DeserializeJsonFromPathList(string path)
     {
         // Unlike DeserializeJson, read and parse errors here reach the caller.
-        var streamReader = File.ReadAllText(path);
-        return JsonConvert.DeserializeObject<List<T>>(streamReader);
+        var json = File.ReadAllText(path);
+        return JsonConvert.DeserializeObject<List<T>>(json);
     }
     public static T DeserializeJsonFromPath(string path)
     {
-        var streamReader = File.ReadAllText(path);
-        return JsonConvert.DeserializeObject<T>(streamReader);
+        var json = File.ReadAllText(path);
+        return JsonConvert.DeserializeObject<T>(json);
     }
     public static T DeserializeJson(string json)
     {
