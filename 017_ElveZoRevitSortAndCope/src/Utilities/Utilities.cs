@@ -16,7 +16,7 @@ namespace ElveZo.Revit.SortAndCope.Utilities
         {
             // Writes -h, the same sign flip as SetStartExtension and SetEndExtension; h = 2 writes
             // -2.
-            ElveZo.ElementUtils.ParameterUtilsAc.SetParameterValue(pi.Element, pi.ParameterName, -h);
+            ParameterUtilsAc.SetParameterValue(pi.Element, pi.ParameterName, -h);
         }
 
         public static void SetStartExtension(FamilyInstance oFamilyInstance, double delta1)
@@ -37,15 +37,15 @@ namespace ElveZo.Revit.SortAndCope.Utilities
                 }
                 // Same id that GetStartExtension reads; SetEndExtension and GetEndExtension use
                 // the neighbouring id.
-                Parameter ocopeStarts_offset1 = ElveZo.ElementUtils.ParameterUtilsAc.GetParameter(oFamilyInstance, (BuiltInParameter)(-1152359));
+                Parameter param = ParameterUtilsAc.GetParameter(oFamilyInstance, (BuiltInParameter)(-1152359));
                 // Missing, read-only or non-double parameters are skipped without error, leaving
                 // the element unchanged.
-                if (ocopeStarts_offset1 != null && ocopeStarts_offset1.StorageType == StorageType.Double &&
-                    ocopeStarts_offset1.IsReadOnly == false)
+                if (param != null && param.StorageType == StorageType.Double &&
+                    param.IsReadOnly == false)
                 {
                     // Stores the negation, so delta1 = 0.5 writes -0.5, and GetStartExtension then
                     // returns -0.5, not 0.5.
-                    ocopeStarts_offset1.Set(-delta1);
+                    param.Set(-delta1);
                 }
             }
             finally
@@ -71,11 +71,11 @@ namespace ElveZo.Revit.SortAndCope.Utilities
                     }
                     catch { }
                 }
-                Parameter ocopeStarts_offset1 = ElveZo.ElementUtils.ParameterUtilsAc.GetParameter(oFamilyInstance, (BuiltInParameter)(-1152360));
-                if (ocopeStarts_offset1 != null && ocopeStarts_offset1.StorageType == StorageType.Double &&
-                    ocopeStarts_offset1.IsReadOnly == false)
+                Parameter param = ParameterUtilsAc.GetParameter(oFamilyInstance, (BuiltInParameter)(-1152360));
+                if (param != null && param.StorageType == StorageType.Double &&
+                    param.IsReadOnly == false)
                 {
-                    ocopeStarts_offset1.Set(-delta1);
+                    param.Set(-delta1);
                 }
             }
             finally
@@ -95,7 +95,7 @@ namespace ElveZo.Revit.SortAndCope.Utilities
         {
             try
             {
-                Parameter param = ElveZo.ElementUtils.ParameterUtilsAc.GetParameter(oFamilyInstance, (BuiltInParameter)(-1152359));
+                Parameter param = ParameterUtilsAc.GetParameter(oFamilyInstance, (BuiltInParameter)(-1152359));
                 if (param != null && param.StorageType == StorageType.Double)
                 {
                     parameterName = param.Definition.Name;
@@ -109,7 +109,7 @@ namespace ElveZo.Revit.SortAndCope.Utilities
         {
             try
             {
-                Parameter param = ElveZo.ElementUtils.ParameterUtilsAc.GetParameter(oFamilyInstance, (BuiltInParameter)(-1152360));
+                Parameter param = ParameterUtilsAc.GetParameter(oFamilyInstance, (BuiltInParameter)(-1152360));
                 if (param != null && param.StorageType == StorageType.Double)
                 {
                     parameterName = param.Definition.Name;
